@@ -33,9 +33,7 @@ namespace GeometryLib
             // SerializableMeshInfo throws before an object of it is built, so only mesh data is
             // read.
             formatter.Binder = new MeshInfoBinder();
-            // The stream is closed only when Deserialize returns; if it throws, the file handle
-            // stays open.
-            FileStream stream = new FileStream(pathName, FileMode.Open);
+            using FileStream stream = new FileStream(pathName, FileMode.Open);
 
             SerializableMeshInfo smi = (SerializableMeshInfo)formatter.Deserialize(stream);
             stream.Close();
