@@ -33,7 +33,7 @@ namespace GeometryLib
             // SerializableMeshInfo throws before an object of it is built, so only mesh data is
             // read.
             formatter.Binder = new MeshInfoBinder();
-            using FileStream stream = new FileStream(pathName, FileMode.Open);
+            using FileStream stream = new FileStream(pathName, FileMode.Open, FileAccess.Read);
 
             SerializableMeshInfo smi = (SerializableMeshInfo)formatter.Deserialize(stream);
             stream.Close();
