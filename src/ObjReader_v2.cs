@@ -23,7 +23,7 @@ namespace GeometryLib
         public static SerializableMeshInfo MeshUndump(string pathName)
         {
             // A missing file yields null rather than an exception, so callers must check.
-            if (!System.IO.File.Exists(pathName))
+            if (!File.Exists(pathName))
             {
                 return null;
             }
